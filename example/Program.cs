@@ -1,5 +1,4 @@
-// The start: plays the engine's part. Builds the game scene from the real scripts, wired as the
-// editor would, then reads one event a line from standard input and prints the state after each.
+// The start: plays the engine's part, as the README says.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -33,7 +32,6 @@ public static class Program {
 		gamecomp.LevelFailDialog = Make("LevelFail", false);
 		gamecomp.TimeUpDialog = Make("TimeUp", false);
 		GameObject car = Make("Car");
-		car.tag = "Player";
 		car.AddComponent<EVP.VehicleStandardInput>();
 		car.AddComponent<CarCrash>().gamecomp = gamecomp;
 		CollectingStars collecting = car.AddComponent<CollectingStars>();
@@ -102,15 +100,14 @@ public static class Program {
 			state += " | score " + GameObject.Find("Score").GetComponent<Text>().text + " | shown";
 			foreach (string name in shown)
 				if (GameObject.Find(name)) state += " " + name;
-			state += " | Car" + Inputs("Car") + " | Car2" + Inputs("Car2") + " | police cars " + (GameObject.FindGameObjectsWithTag("car").Length - 1);
+			foreach (string car in new string[] { "Car", "Car2" }) {
+				EVP.VehicleStandardInput input = GameObject.Find(car).GetComponent<EVP.VehicleStandardInput>();
+				state += " | " + car + " " + input.forwardInput + " " + input.reverseInput + " " + input.handbrakeInput + " " + input.steerInput;
+			}
+			state += " | police cars " + (GameObject.FindGameObjectsWithTag("car").Length - 1);
 		}
 		state += " | timeScale " + Time.timeScale + " | levelno " + PlayerPrefs.GetInt("levelno") + " unlocklevelno " + PlayerPrefs.GetInt("unlocklevelno") + " | SteerDisable " + SteeringRotationOnGui.SteerDisable;
 		if (named) state += " | " + named.name + " scale " + named.transform.localScale.x;
 		Console.WriteLine(state);
-	}
-
-	static string Inputs(string car) {
-		EVP.VehicleStandardInput input = GameObject.Find(car).GetComponent<EVP.VehicleStandardInput>();
-		return " " + input.forwardInput + " " + input.reverseInput + " " + input.handbrakeInput + " " + input.steerInput;
 	}
 }

@@ -2,9 +2,9 @@
 using UnityEngine;
 
 public static class AdNetwork {
-	public static void showAdMobInterstitial() { Debug.Log("AdNetwork.showAdMobInterstitial: no interstitial in this build"); }
+	public static void showAdMobInterstitial() { Debug.Log("AdNetwork.showAdMobInterstitial: no ad here"); }
 }
 
 public static class AdMob {
-	public static void Hide() { Debug.Log("AdMob.Hide: no banner in this build"); }
+	public static void Hide() { Debug.Log("AdMob.Hide: no ad here"); }
 }

@@ -1,5 +1,4 @@
-// Stand-in for the vehicle physics package's input component: the inputs that GameControl sets,
-// with no physics behind them.
+// Stand-in for the vehicle physics package's input component: the inputs, with no physics.
 namespace EVP {
 
 public class VehicleStandardInput : UnityEngine.MonoBehaviour {

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: only the members that src/ and the example call, with no physics,
-// rendering or sound. Members marked "Not Unity's" are this stand-in's own.
+// Stand-in for the Unity engine: the members that src/ and the start call; no physics, rendering or
+// sound. Members marked "Not Unity's" are its own.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -21,8 +21,7 @@ public class Object {
 	public static implicit operator bool(Object obj) { return obj != null; }
 
 	public static Object Instantiate(GameObject original, Vector3 position, Quaternion rotation) {
-		GameObject clone = new GameObject(original.name + "(Clone)");
-		clone.tag = original.tag;
+		GameObject clone = new GameObject(original.name + "(Clone)") { tag = original.tag };
 		clone.transform.position = position;
 		clone.transform.rotation = rotation;
 		return clone;
@@ -67,17 +66,11 @@ public class GameObject : Object {
 			Application.Call(component, methodName, value);
 	}
 
-	public static GameObject Find(string name) {
-		return sceneObjects.Find(obj => obj.name == name && obj.activeInHierarchy);
-	}
+	public static GameObject Find(string name) { return sceneObjects.Find(obj => obj.name == name && obj.activeInHierarchy); }
 
-	public static GameObject FindGameObjectWithTag(string tag) {
-		return sceneObjects.Find(obj => obj.tag == tag && obj.activeInHierarchy);
-	}
+	public static GameObject FindGameObjectWithTag(string tag) { return sceneObjects.Find(obj => obj.tag == tag && obj.activeInHierarchy); }
 
-	public static GameObject[] FindGameObjectsWithTag(string tag) {
-		return sceneObjects.FindAll(obj => obj.tag == tag && obj.activeInHierarchy).ToArray();
-	}
+	public static GameObject[] FindGameObjectsWithTag(string tag) { return sceneObjects.FindAll(obj => obj.tag == tag && obj.activeInHierarchy).ToArray(); }
 }
 
 public class Component : Object {
@@ -94,39 +87,34 @@ public class Transform : Component {
 	public Transform parent { get; private set; }
 	List<Transform> children = new List<Transform>();
 
-	public void SetParent(Transform parent) {
-		this.parent = parent;
-		parent.children.Add(this);
-	}
+	public void SetParent(Transform parent) { this.parent = parent; parent.children.Add(this); }
 
 	public Transform GetChild(int index) { return children[index]; }
 }
 
 public class MonoBehaviour : Component {
-	class Invocation { public string methodName; public float time, repeatRate; }
-	List<Invocation> invocations = new List<Invocation>();
+	// One repeating invoke a behaviour, on game time.
+	string invoked;
+	float invokeTime, repeatRate;
 	internal bool started;
 
 	public void InvokeRepeating(string methodName, float time, float repeatRate) {
-		invocations.Add(new Invocation { methodName = methodName, time = Time.time + time, repeatRate = repeatRate });
+		invoked = methodName;
+		invokeTime = Time.time + time;
+		this.repeatRate = repeatRate;
 	}
 
-	public void CancelInvoke() { invocations.Clear(); }
+	public void CancelInvoke() { invoked = null; }
 
 	internal void RunInvokes() {
-		foreach (Invocation invocation in invocations.ToArray())
-			while (invocations.Contains(invocation) && invocation.time <= Time.time) {
-				invocation.time += invocation.repeatRate;
-				Application.Call(this, invocation.methodName, null);
-			}
+		for (; invoked != null && invokeTime <= Time.time; invokeTime += repeatRate)
+			Application.Call(this, invoked, null);
 	}
 }
 
 public class Collider : Component { }
 
-public class Collision {
-	public GameObject gameObject;
-}
+public class Collision { public GameObject gameObject; }
 
 public class Animation : Component {
 	public bool isPlaying;
@@ -150,11 +138,7 @@ public static class Debug {
 public static class PlayerPrefs {
 	static Dictionary<string, int> ints = new Dictionary<string, int>();
 
-	public static int GetInt(string key) {
-		int value;
-		ints.TryGetValue(key, out value);
-		return value;
-	}
+	public static int GetInt(string key) { int value; ints.TryGetValue(key, out value); return value; }
 
 	public static void SetInt(string key, int value) { ints[key] = value; }
 
@@ -174,8 +158,8 @@ public static class Application {
 		else Debug.Log("Scene " + index + " is not in this code: the scene is empty");
 	}
 
-	// Not Unity's: one frame of the player loop, deltaTime seconds of real time long: Start once on
-	// each behaviour whose object is active in the hierarchy, then Update, then the invokes due.
+	// Not Unity's: one frame of deltaTime seconds: Start once on each behaviour active in the
+	// hierarchy, then Update, then the invokes due.
 	public static void RunFrame(float deltaTime) {
 		Time.time += deltaTime * Time.timeScale;
 		List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -192,7 +176,6 @@ public static class Application {
 		foreach (MonoBehaviour behaviour in behaviours) behaviour.RunInvokes();
 	}
 
-	// Calls a script's method, private or not, as the engine does.
 	internal static void Call(object target, string methodName, object value) {
 		MethodInfo method = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 		if (method != null) method.Invoke(target, method.GetParameters().Length == 0 ? null : new object[] { value });
@@ -202,7 +185,5 @@ public static class Application {
 
 namespace UnityEngine.UI {
 
-public class Text : UnityEngine.Component {
-	public string text;
-}
+public class Text : UnityEngine.Component { public string text; }
 }
