@@ -7,7 +7,7 @@ public class GameController : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		// First spawn after 1 s, then every 10 s until gameOver cancels it.
+		// First spawn after 1 s, then every 10 s until LevelOver cancels it.
 		InvokeRepeating("PoliceCarClone",1f,10f);
 	
 	}
@@ -18,7 +18,7 @@ public class GameController : MonoBehaviour {
 	}
 	void PoliceCarClone()
 	{
-			if(!Constants.gameOver)
+			if(!Constants.LevelOver)
 			{
 				Instantiate(policeCar, position.transform.position, position.transform.rotation);
 			}
