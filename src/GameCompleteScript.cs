@@ -38,8 +38,11 @@ public class GameCompleteScript : MonoBehaviour {
 			// Level 5 wraps to 1 without advancing the unlock counter.
 			if(PlayerPrefs.GetInt("levelno")!=5)
 			{
-				Debug.Log("unlock level set");
-				PlayerPrefs.SetInt("unlocklevelno",((PlayerPrefs.GetInt("unlocklevelno")+1)));
+				if(PlayerPrefs.GetInt("levelno")>PlayerPrefs.GetInt("unlocklevelno"))
+				{
+					Debug.Log("unlock level set");
+					PlayerPrefs.SetInt("unlocklevelno",((PlayerPrefs.GetInt("unlocklevelno")+1)));
+				}
 				PlayerPrefs.SetInt("levelno",(PlayerPrefs.GetInt("levelno")+1));
 			}
 			else

@@ -8,8 +8,9 @@ using Xunit;
 // time: the engine stand-in, PlayerPrefs and Constants are static.
 public class JobTests {
 
-	static string Play(string levelno, string events) {
+	static string Play(string levelno, string events, int unlocklevelno = 0) {
 		PlayerPrefs.DeleteAll();
+		PlayerPrefs.SetInt("unlocklevelno", unlocklevelno);
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		Console.SetIn(new StringReader(events));
@@ -39,10 +40,11 @@ public class JobTests {
 	}
 
 	[Theory]
-	[InlineData("1", "levelno 2 unlocklevelno 1")]
-	[InlineData("5", "levelno 1 unlocklevelno 0")]
-	public void LevelCompletesOnceWhenNoStarIsLeft(string levelno, string next) {
-		Assert.Matches("LevelComplete .*timeScale 0 \\| " + next + " \\| SteerDisable False.*$", Play(levelno, "EnableSteer\nstar\nstar\nwait 1"));
+	[InlineData("1", 0, "levelno 2 unlocklevelno 1")]
+	[InlineData("5", 0, "levelno 1 unlocklevelno 0")]
+	[InlineData("1", 3, "levelno 2 unlocklevelno 3")]
+	public void LevelCompletesOnceWhenNoStarIsLeft(string levelno, int unlocklevelno, string next) {
+		Assert.Matches("LevelComplete .*timeScale 0 \\| " + next + " \\| SteerDisable False.*$", Play(levelno, "EnableSteer\nstar\nstar\nwait 1", unlocklevelno));
 		Assert.True(Constants.LevelOver);
 	}
 
