@@ -5,7 +5,7 @@ public class GameCompleteScript : MonoBehaviour {
 	public GameObject LevelFailDialog;
 	public GameObject TimeUpDialog;
 	bool done;
-	bool done1;
+	bool levelEnded;
 
 	void Start () {
 		done =false;
@@ -28,8 +28,8 @@ public class GameCompleteScript : MonoBehaviour {
 
 	public void LevelComplete()
 	{
-		// done1 is shared by all three endings, so only the first one shows.
-		if(!done1)
+		// levelEnded is shared by all three endings, so only the first one shows.
+		if(!levelEnded)
 		{
 			Debug.Log("level complete");
 			Constants.LevelOver=true;
@@ -52,32 +52,32 @@ public class GameCompleteScript : MonoBehaviour {
 			AdNetwork.showAdMobInterstitial();
 			// Stays paused until a dialog button sets timeScale back to 1.
 			Time.timeScale =0;
-			done1=true;
+			levelEnded=true;
 		}
 	}
 	public void LevelFail()
 	{
-		if(!done1)
+		if(!levelEnded)
 		{
 			Debug.Log("level Fail");
 			SteeringRotationOnGui.SteerDisable=false;
 			LevelFailDialog.SetActive(true);
 			AdNetwork.showAdMobInterstitial();
 			Time.timeScale =0;
-			done1=true;
+			levelEnded=true;
 		}
 
 	}
 	public void TimeUp()
 	{
-		if(!done1)
+		if(!levelEnded)
 		{
 			Debug.Log("Time up");
 			SteeringRotationOnGui.SteerDisable=false;
 			TimeUpDialog.SetActive(true);
 			AdNetwork.showAdMobInterstitial();
 			Time.timeScale =0;
-			done1=true;
+			levelEnded=true;
 		}
 	}
 }
