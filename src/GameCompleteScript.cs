@@ -41,9 +41,9 @@ public class GameCompleteScript : MonoBehaviour {
 				if(PlayerPrefs.GetInt("levelno")>PlayerPrefs.GetInt("unlocklevelno"))
 				{
 					Debug.Log("unlock level set");
-					PlayerPrefs.SetInt("unlocklevelno",((PlayerPrefs.GetInt("unlocklevelno")+1)));
+					PlayerPrefs.SetInt("unlocklevelno",PlayerPrefs.GetInt("unlocklevelno")+1);
 				}
-				PlayerPrefs.SetInt("levelno",(PlayerPrefs.GetInt("levelno")+1));
+				PlayerPrefs.SetInt("levelno",PlayerPrefs.GetInt("levelno")+1);
 			}
 			else
 			{

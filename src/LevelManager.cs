@@ -13,9 +13,9 @@ public class LevelManager : MonoBehaviour {
 
 		Time.timeScale =1;
 		// levelno is 1-based; an unset pref reads 0, so no level child activates.
-		if((PlayerPrefs.GetInt("levelno")-1)>=0)
+		if(PlayerPrefs.GetInt("levelno")-1>=0)
 		{
-			transform.GetChild((PlayerPrefs.GetInt("levelno")-1)).gameObject.SetActive(true);
+			transform.GetChild(PlayerPrefs.GetInt("levelno")-1).gameObject.SetActive(true);
 		}
 
 
